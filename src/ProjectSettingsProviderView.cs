@@ -20,8 +20,8 @@ namespace Unity.VisualScripting
                 GUILayout.FlexibleSpace();
                 if (GUILayout.Button(new GUIContent("Reset to Default Settings")))
                 {
-                    // Only raises a session flag; whatever reads DefaultProjectSettings does the
-                    // reset, and the flag lasts until the editor closes.
+                    // Only raises a session flag; BoltCore.Configuration, read by the sections below,
+                    // resets the settings to their defaults and clears the flag.
                     SessionState.SetBool("DefaultProjectSettings", true);
                 }
             }
