@@ -15,7 +15,7 @@ namespace Unity.VisualScripting
 
         public override void OnGUI(string searchContext)
         {
-            using (var hs = new EditorGUILayout.HorizontalScope())
+            using (new EditorGUILayout.HorizontalScope())
             {
                 GUILayout.FlexibleSpace();
                 if (GUILayout.Button(new GUIContent("Reset to Default Settings")))
@@ -30,16 +30,14 @@ namespace Unity.VisualScripting
             // notice for this session.
             if (!SessionState.GetBool("DefaultSettingsWarning", false))
             {
-                EditorGUILayout.HelpBox($"Visual Scripting project settings are project-related configuration values stored in an asset shared between projects.", MessageType.Info);
-                using (var hs = new EditorGUILayout.HorizontalScope())
+                EditorGUILayout.HelpBox("Visual Scripting project settings are project-related configuration values stored in an asset shared between projects.", MessageType.Info);
+                using (new EditorGUILayout.HorizontalScope())
                 {
                     GUILayout.FlexibleSpace();
                     if (GUILayout.Button(new GUIContent("Don't Show Again")))
                     {
                         SessionState.SetBool("DefaultSettingsWarning", true);
                     }
-                    ;
-
                 }
             }
 
