@@ -16,13 +16,13 @@ namespace Unity.VisualScripting
         public void OnGUI()
         {
             EditorGUILayout.Space();
-            GUIContent customPropertyProviderlabel = new GUIContent("Custom Property Provider");
+            GUIContent customPropertyProviderLabel = new GUIContent("Custom Property Provider");
             // This label width stays set for later sections until another one overwrites it, so
             // section order affects layout.
             EditorGUIUtility.labelWidth = 80;
             GUILayout.BeginHorizontal();
             GUILayout.Space(8);
-            string newStringValue = EditorGUILayout.TextField(customPropertyProviderlabel, BoltCore.Configuration.customPropertyProviderFieldOrMethodName);
+            string newStringValue = EditorGUILayout.TextField(customPropertyProviderLabel, BoltCore.Configuration.customPropertyProviderFieldOrMethodName);
             // Compared by hand so the two type reloads below run only when the name really
             // changed, not every frame.
             if (newStringValue != BoltCore.Configuration.customPropertyProviderFieldOrMethodName)

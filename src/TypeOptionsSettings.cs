@@ -27,11 +27,11 @@ namespace Unity.VisualScripting
                 {
                     EditorCodeBaseTools.UpdateCodebaseSettings();
                 }
-                GUIContent additionalscripts = new GUIContent("Additional Scripts Path", "A path relative to the Assets folder, that containines scripts not compiled into Assets/Plugins/Bolt.Generated.Assembly-CSharp.cs ");
+                GUIContent additionalScriptsLabel = new GUIContent("Additional Scripts Path", "A path relative to the Assets folder, that containines scripts not compiled into Assets/Plugins/Bolt.Generated.Assembly-CSharp.cs ");
                 GUILayout.Space(8);
                 // The value is saved as typed, with no check that the path exists or is relative
                 // to Assets.
-                BoltCore.Configuration.additionalScriptsPath = EditorGUILayout.TextField(additionalscripts, BoltCore.Configuration.additionalScriptsPath);
+                BoltCore.Configuration.additionalScriptsPath = EditorGUILayout.TextField(additionalScriptsLabel, BoltCore.Configuration.additionalScriptsPath);
                 EditorGUILayout.Space();
                 using (new EditorGUILayout.HorizontalScope())
                 {
